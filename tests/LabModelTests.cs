@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using LabModel_2_0_0;
 using Newtonsoft.Json;
 using Xunit;
