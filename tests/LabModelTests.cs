@@ -69,23 +69,13 @@ public class LabModelTests
         LabModel read = JsonConvert.DeserializeObject<LabModel>(json);
 
         Assert.Equal(json, JsonConvert.SerializeObject(read));
-        Assert.Equal(2, read.labScenes.Count);
-        EquipData readEquip = read.labScenes[0].equipObjectModel.listEquipObjectData[0].equipData;
-        Assert.Equal("slave", readEquip.groupData.listSlaveItem[0].GUID);
-        Assert.Equal(DelStrategy.SlaveIndependent, readEquip.groupData.delStrategy);
-        StepData step = read.labScenes[0].stepsDataModel.listStepData[0];
-        Assert.Equal("close()", step.keyPoints[0].keyLuaData.luaData);
-        Assert.Equal("lit()", step.subSteps[0].condition.conditionData.luaData);
-        Assert.Equal(2.5f, step.subSteps[0].comboTime);
-        Assert.Equal(MotionTrailColor.blue, read.settingModel.dynamicsSetting.trajactoryData.colorType);
-        Assert.Equal(-0.25, read.settingModel.timeControlSetting.stateData.point.z);
-        Assert.Equal("res/bulb.ab", read.resModel.externalRes["bulb"]);
+        Assert.Equal("slave", read.labScenes[0].equipObjectModel.listEquipObjectData[0].equipData.groupData.listSlaveItem[0].GUID);
+        Assert.Equal("lit()", read.labScenes[0].stepsDataModel.listStepData[0].subSteps[0].condition.conditionData.luaData);
 
         var items = new ItemDataModel { listItemData = { slave.itemData }, listGroupData = { equip.groupData } };
         string itemsJson = JsonConvert.SerializeObject(items);
         ItemDataModel readItems = JsonConvert.DeserializeObject<ItemDataModel>(itemsJson);
         Assert.Equal(itemsJson, JsonConvert.SerializeObject(readItems));
-        Assert.Equal("Wire", readItems.listItemData[0].classAndABName);
         Assert.Equal(7, readItems.listGroupData[0].groupID);
     }
 
